@@ -453,6 +453,8 @@ namespace UrlMgr
             XmlNode datainfo = null;
             XmlNodeList nodeList = null;
             List<string> hclfields = null;
+            List<int> timeConditions = null;
+            List<XmlNode> rows = null;
             if (fields == null && fields.Length == 0)
             {
                 throw new Exception("fields is null or empty");
@@ -498,6 +500,7 @@ namespace UrlMgr
                 }
                 datainfo = xmlDoc.ChildNodes[0].ChildNodes[1];
                 string conditionXpath = "";
+                timeConditions = new List<int>();
                 for (int i = 0; i < fields.Length; i++)
                 {
                     // A null value means "no condition" for that column. relation, values and
@@ -513,8 +516,16 @@ namespace UrlMgr
                     {
                         continue;
                     }
-                    // The relation text is inserted into the XPath exactly as passed. A relation
-                    // that matches no case adds no condition.
+                    // XPath compares <, <=, > and >= as numbers, which a stored time is not. A
+                    // DateTime condition with one of these compares the times once the XPath has
+                    // picked the rows.
+                    if (types[i] == (typeof(DateTime)).ToString().ToLower() && new string[] { "<", "<=", ">", ">=" }.Contains(relation[i]))
+                    {
+                        timeConditions.Add(i);
+                        continue;
+                    }
+                    // Any other relation text is inserted into the XPath exactly as passed. A
+                    // relation that matches no case adds no condition.
                     switch (relation[i].ToLower())
                     {
                         case "=":
@@ -570,8 +581,9 @@ namespace UrlMgr
                 // not narrow the search.
                 string allValudXPath = string.Format("//XmlDoc/DataInfo/Row[{0}]", conditionXpath);
                 nodeList = datainfo.SelectNodes(allValudXPath);
+                rows = nodeList.Cast<XmlNode>().Where(row => timeConditions.All(i => CompareTime(row, fields[i], relation[i], values[i]))).ToList();
                 // Returns null, not an empty table, when nothing matches.
-                if (nodeList != null && nodeList.Count > 0)
+                if (rows.Count > 0)
                 {
                     result = new DataTable();
                     foreach (XmlNode hnode in ColNames.ChildNodes)
@@ -580,7 +592,7 @@ namespace UrlMgr
                         result.Columns.Add(hnode.InnerText, typeof(string));
                     }
 
-                    foreach (XmlNode hnode in nodeList)
+                    foreach (XmlNode hnode in rows)
                     {
                         DataRow dr = result.NewRow();
                         if (hnode.ChildNodes != null && hnode.ChildNodes.Count > 0)
@@ -614,8 +626,35 @@ namespace UrlMgr
                 datainfo = null;
                 nodeList = null;
                 hclfields = null;
+                timeConditions = null;
+                rows = null;
             }
             return result;
+        }
+
+        /// <summary>
+        /// Compares the row's time in field with the time value (both as stored, encoded) by
+        /// relation: &lt;, &lt;=, &gt; or &gt;=. A row without that field does not match.
+        /// </summary>
+        private static bool CompareTime(XmlNode row, string field, string relation, string value)
+        {
+            XmlNode cell = row.SelectSingleNode(field);
+            if (cell == null)
+            {
+                return false;
+            }
+            int order = DateTime.Parse(XmlConvert.DecodeName(cell.InnerText)).CompareTo(DateTime.Parse(XmlConvert.DecodeName(value)));
+            switch (relation)
+            {
+                case "<":
+                    return order < 0;
+                case "<=":
+                    return order <= 0;
+                case ">":
+                    return order > 0;
+                default:
+                    return order >= 0;
+            }
         }
         #endregion
         #region

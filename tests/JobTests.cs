@@ -78,8 +78,7 @@ namespace UrlMgr.Tests
 
     public class UrlNodeJobTests : ShippedData
     {
-        [Fact]
-        public void SavedEntryIsReadByItsCatalogAndByItsID()
+        UrlNode Save(string url, DateTime createTime)
         {
             // As Main.AddUrlNode builds it and UrlNodeMgr's 保存 saves it.
             var node = new UrlNode
@@ -88,15 +87,38 @@ namespace UrlMgr.Tests
                 CatalogID = MySettings.MySet_DefaultCatalogID,
                 Title = "Example",
                 Desc = "Example",
-                Url = "http://example.com/",
+                Url = url,
                 SortCode = "1",
                 Creator = Environment.UserName,
-                CreateTime = DateTime.Now
+                CreateTime = createTime
             };
             Assert.Equal(1, MyAction.AddUrlNode(node));
+            return node;
+        }
+
+        [Fact]
+        public void SavedEntryIsReadByItsCatalogAndByItsID()
+        {
+            var node = Save("http://example.com/", DateTime.Now);
 
             Assert.Contains(MyAction.GetUrlNode(new UrlNode { CatalogID = node.CatalogID }), n => n.ID == node.ID && n.Title == "Example");
             Assert.Equal("http://example.com/", MyAction.GetUrlNode(new UrlNode { ID = node.ID }).Single().Url);
+        }
+
+        [Fact]
+        public void RecentHistoryHoldsTheEntriesOfTheLastDays()
+        {
+            var recent = Save("http://example.com/", DateTime.Now);
+            Save("http://example.org/", DateTime.Now.AddDays(-30));
+
+            // As Main.BindUrlHistory asks.
+            var found = MyAction.GetUrlNode(new UrlNode
+            {
+                BeginTime = DateTime.Parse(DateTime.Now.ToString("yyyy/MM/dd 00:00:00")).AddDays(-MySettings.QueryHistoryDay),
+                EndTime = DateTime.Parse(DateTime.Now.ToString("yyyy/MM/dd 23:59:59"))
+            });
+
+            Assert.Equal(new[] { recent.ID }, found.Select(n => n.ID));
         }
     }
 }
