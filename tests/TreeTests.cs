@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace UrlMgr.Tests
+{
+    /// <summary>
+    /// The tree that Main builds (BindUrlNode, LoopUrlNode): at start, on 刷新数据 and on a switch
+    /// of catalog. Needs a display (xvfb-run).
+    /// </summary>
+    public class TreeTests : ShippedData
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+
+        void Save(string catalogID, string id, string parentID, string sortCode)
+        {
+            MyAction.AddUrlNode(new UrlNode { ID = id, CatalogID = catalogID, ParentID = parentID, SortCode = sortCode, Title = id, Url = "http://example.com/" + id, Creator = "tester", CreateTime = DateTime.Now });
+        }
+
+        static string Shape(TreeNodeCollection nodes)
+        {
+            return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + (n.Nodes.Count > 0 ? "(" + Shape(n.Nodes) + ")" : "")));
+        }
+
+        [Fact]
+        public void TreeNestsTheCatalogsEntriesInSortCodeOrder()
+        {
+            string home = MySettings.MySet_DefaultCatalogID;
+            string other = Guid.NewGuid().ToString();
+            MyAction.AddCatalog(new Catalog { ID = other, Title = "Other", CreateTime = DateTime.Now });
+            Save(home, "R2", "", "2");
+            Save(home, "C2", "R1", "2");
+            Save(home, "G1", "C1", "1");
+            Save(home, "R1", "", "1");
+            Save(home, "C1", "R1", "1");
+            Save(other, "O1", "", "1");
+
+            using (var main = new Main())
+            {
+                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
+                var catalogs = (ComboBox)typeof(Main).GetField("cbxCatalogType", Private).GetValue(main);
+                Assert.Equal("R1(C1(G1),C2),R2", Shape(tree.Nodes));
+
+                Save(home, "R0", "", "0");
+                typeof(Main).GetMethod("BindUrlNodeHandler", Private).Invoke(main, new object[] { null, EventArgs.Empty });
+                Assert.Equal("R0,R1(C1(G1),C2),R2", Shape(tree.Nodes));
+
+                catalogs.SelectedIndex = catalogs.Items.IndexOfValue("ID", other);
+                Assert.Equal("O1", Shape(tree.Nodes));
+            }
+        }
+    }
+}
