@@ -137,7 +137,7 @@ namespace UrlMgr
             this.tvUrl.Name = "tvUrl";
             this.tvUrl.Size = new System.Drawing.Size(191, 590);
             this.tvUrl.TabIndex = 0;
-            this.tvUrl.Click += new System.EventHandler(this.tvUrl_Click);
+            this.tvUrl.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvUrl_Click);
             // 
             // ctmsUrl
             // 

@@ -8,7 +8,7 @@ namespace UrlMgr.Tests
 {
     /// <summary>
     /// The tree that Main builds (BindUrlNode, LoopUrlNode): at start, on 刷新数据 and on a switch
-    /// of catalog. Needs a display (xvfb-run).
+    /// of catalog, and opening the entry that a click selects (tvUrl_Click). Needs a display (xvfb-run).
     /// </summary>
     public class TreeTests : ShippedData
     {
@@ -49,6 +49,27 @@ namespace UrlMgr.Tests
 
                 catalogs.SelectedIndex = catalogs.Items.IndexOfValue("ID", other);
                 Assert.Equal("O1", Shape(tree.Nodes));
+            }
+        }
+
+        [Fact]
+        public void SelectingAnEntryPutsItsOwnAddressInTheBox()
+        {
+            string home = MySettings.MySet_DefaultCatalogID;
+            Save(home, "A", "", "1");
+            Save(home, "B", "A", "1");
+
+            using (var main = new Main())
+            {
+                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
+                var address = (TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main);
+
+                // A click on the shown tree makes the clicked entry the selected one.
+                main.Show();
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Assert.Equal("http://example.com/B", address.Text);
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.Equal("http://example.com/A", address.Text);
             }
         }
     }
