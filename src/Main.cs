@@ -391,7 +391,9 @@ namespace UrlMgr
         {
             UrlNode url = null;
             List<UrlNode> lst = null;
-            if (tvUrl.SelectedNode != null)
+            // Only a selection made with the mouse or the keyboard opens the entry.
+            if (tvUrl.SelectedNode != null
+                && ((TreeViewEventArgs)e).Action != TreeViewAction.Unknown)
             {
                 // The lookup uses only the ID stored in the node's Tag. The first match supplies
                 // the URL.

@@ -8,7 +8,8 @@ namespace UrlMgr.Tests
 {
     /// <summary>
     /// The tree that Main builds (BindUrlNode, LoopUrlNode): at start, on 刷新数据 and on a switch
-    /// of catalog, and opening the entry that a click selects (tvUrl_Click). Needs a display (xvfb-run).
+    /// of catalog, and opening the entry that a click selects (tvUrl_Click), not one that the tree
+    /// selects by itself. Needs a display (xvfb-run).
     /// </summary>
     public class TreeTests : ShippedData
     {
@@ -52,6 +53,13 @@ namespace UrlMgr.Tests
             }
         }
 
+        static void Click(TreeView tree, TreeNode node)
+        {
+            var at = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+            typeof(Control).GetMethod("OnMouseDown", Private).Invoke(tree, new object[] { at });
+            typeof(Control).GetMethod("OnMouseUp", Private).Invoke(tree, new object[] { at });
+        }
+
         [Fact]
         public void SelectingAnEntryPutsItsOwnAddressInTheBox()
         {
@@ -64,12 +72,33 @@ namespace UrlMgr.Tests
                 var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
                 var address = (TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main);
 
-                // A click on the shown tree makes the clicked entry the selected one.
+                // Mono's TreeView raises no selection events before the form is shown.
                 main.Show();
-                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                tree.ExpandAll();
+                Click(tree, tree.Nodes[0].Nodes[0]);
                 Assert.Equal("http://example.com/B", address.Text);
-                tree.SelectedNode = tree.Nodes[0];
+                Click(tree, tree.Nodes[0]);
                 Assert.Equal("http://example.com/A", address.Text);
+            }
+        }
+
+        [Fact]
+        public void TreeTakingTheFocusLeavesTheAddressBeingViewed()
+        {
+            Save(MySettings.MySet_DefaultCatalogID, "A", "", "1");
+
+            using (var main = new Main())
+            {
+                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
+                var address = (TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main);
+
+                main.Show();
+                address.Focus();
+                tree.SelectedNode = null;
+                address.Text = "http://www.first.org/";
+                // Taking the focus with nothing selected, the tree selects its top entry itself.
+                tree.Focus();
+                Assert.Equal("http://www.first.org/", address.Text);
             }
         }
     }
