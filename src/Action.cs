@@ -332,6 +332,7 @@ namespace UrlMgr
                         UrlNode urlNode = new UrlNode()
                         {
                             ID = rowTemp[MySettings.UrlNode_ID].ToString().Trim(),
+                            CatalogID = rowTemp[MySettings.UrlNode_CatalogID].ToString().Trim(),
 
                             ParentID = rowTemp[MySettings.UrlNode_ParentID].ToString().Trim(),
                             SortCode = rowTemp[MySettings.UrlNode_SortCode].ToString().Trim(),
@@ -388,9 +389,11 @@ namespace UrlMgr
                 string[] relation = new string[] { "=", "contains", "=", "contains", "contains", "contains", "contains", ">=", "<=" };
 
                 string[] fields = new string[] { MySettings.UrlNode_ID, MySettings.UrlNode_CatalogID, MySettings.UrlNode_ParentID, MySettings.UrlNode_SortCode, MySettings.UrlNode_Title, MySettings.UrlNode_Desc, MySettings.UrlNode_Url, MySettings.Catalog_CreateTime, MySettings.Catalog_CreateTime };
-                // BeginTime and EndTime are always formatted, even when they were never set. This
-                // differs from GetCatalog, which turns MinValue into null.
-                string[] values = new string[] { obj.ID, obj.CatalogID, obj.ParentID, obj.SortCode, obj.Title, obj.Desc, obj.Url, obj.BeginTime.ToString(MySettings.TimeLong24HHFormat), obj.EndTime.ToString(MySettings.TimeLong24HHFormat) };
+                // As in GetCatalog, a BeginTime or EndTime that was never set (MinValue) is sent as
+                // null, which leaves that bound out of the search.
+                string[] values = new string[] { obj.ID, obj.CatalogID, obj.ParentID, obj.SortCode, obj.Title, obj.Desc, obj.Url, 
+                                                 obj.BeginTime == DateTime.MinValue ? null : obj.BeginTime.ToString(MySettings.TimeLong24HHFormat), 
+                                                 obj.EndTime == DateTime.MinValue ? null : obj.EndTime.ToString(MySettings.TimeLong24HHFormat) };
 
                 string[] types = new string[] { typeof(System.String).ToString().ToLower(), 
                                                 typeof(System.String).ToString().ToLower(), 

@@ -141,6 +141,8 @@ namespace UrlMgr
             {
                 MessageBox.Show("删除成功！", "系统提示", MessageBoxButtons.OK);
                 BindCatalog(true);
+                // Cleared so the deleted row cannot be edited or deleted again.
+                this.curCatalog = null;
             }
             else
             {

@@ -14,8 +14,8 @@ namespace UrlMgr
         #region class field and properties
 
         /// <summary>
-        /// Cache shared by all Config instances and keyed by field name only. The same field name
-        /// under two node paths maps to one entry. A value is read from the file once per process.
+        /// Cache shared by all Config instances and keyed by node path and field name. A value is
+        /// read from the file once per process, and a value set through the indexer replaces it.
         /// </summary>
         private static Dictionary<string, string> dic = null;
         /// <summary>
@@ -23,8 +23,8 @@ namespace UrlMgr
         /// </summary>
         private readonly static string ConfigPath = AppDomain.CurrentDomain.BaseDirectory + @"Config\MySet.xml";
         /// <summary>
-        /// The getter reads through the cache. The setter writes the file but does not update the
-        /// cache and drops SetValue's result.
+        /// The getter reads through the cache. The setter writes the file and, once it is saved,
+        /// the cache.
         /// </summary>
         public string this[string fieldName, string nodePath]
         {
@@ -33,14 +33,14 @@ namespace UrlMgr
                 string str = "";
                 if (dic != null && dic.Count > 0)
                 {
-                    if (dic.Keys.Contains(fieldName))
+                    if (dic.Keys.Contains(nodePath + fieldName))
                     {
-                        str = dic[fieldName];
+                        str = dic[nodePath + fieldName];
                     }
                     else
                     {
                         str = GetValue(fieldName, nodePath);
-                        dic.Add(fieldName, str);
+                        dic.Add(nodePath + fieldName, str);
                     }
                 }
                 else
@@ -49,14 +49,17 @@ namespace UrlMgr
                         dic = new Dictionary<string, string>();
 
                     str = GetValue(fieldName, nodePath);
-                    dic.Add(fieldName, str);
+                    dic.Add(nodePath + fieldName, str);
                 }
 
                 return str;
             }
             set
             {
-                SetValue(fieldName, nodePath, value);
+                if (SetValue(fieldName, nodePath, value) && dic != null)
+                {
+                    dic[nodePath + fieldName] = value;
+                }
             }
         }
 

@@ -105,8 +105,9 @@ namespace UrlMgr
                 }
                 curUrlNode.Title = wbsMain.DocumentTitle.Trim();
                 curUrlNode.Desc = curUrlNode.Title;
-                // The URL is stored trimmed and lower-cased.
-                curUrlNode.Url = wbsMain.Url.ToString().Trim().ToLower();
+                // The URL is stored trimmed and lower-cased. Navigate is asynchronous, so while the
+                // typed address has not opened yet, Url is null and that address is taken.
+                curUrlNode.Url = (wbsMain.Url != null ? wbsMain.Url.ToString() : txtUrl.Text).Trim().ToLower();
                 curUrlNode.Creator = Environment.UserName;
                 curUrlNode.CreateTime = DateTime.Now;
                 UrlNodeMgr form = new UrlNodeMgr();

@@ -50,7 +50,7 @@ namespace UrlMgr
         public readonly static string MySetXmlFpath = ConfigFpath + "MySet.xml";
         static readonly string MySetInfoPath = "//Config/BasicSetInfo/Node";
         /// <summary>
-        /// The setter writes the file, but the getter returns the cached value until restart.
+        /// The setter writes the file, and the getter then returns the value set.
         /// </summary>
         public static string MySet_DefaultCatalogID
         {

@@ -63,11 +63,11 @@ namespace UrlMgr
             string[] v = null;
             string creatDoc = "";
             string colDoc = "";
-            if (fields == null && fields.Length == 0)
+            if (fields == null || fields.Length == 0)
             {
                 throw new Exception("fields is null or empty");
             }
-            if (values == null && values.Count == 0)
+            if (values == null || values.Count == 0)
             {
                 throw new Exception("values is null or empty");
             }
@@ -155,15 +155,16 @@ namespace UrlMgr
                 datainfo = xmlDoc.ChildNodes[0].ChildNodes[1];
                 foreach (var dlist in values)
                 {
-                    // Each dictionary becomes one Row. Its keys become the child element names and
-                    // are not checked against ColNames here; only the fields array is checked.
+                    // Each dictionary becomes one Row. Its keys, encoded as the fields are, become
+                    // the child element names and are not checked against ColNames here; only the
+                    // fields array is checked.
                     v = dlist.Keys.ToArray<string>();
                     if (dlist != null && dlist.Count > 0)
                     {
                         node = xmlDoc.CreateElement("Row");
                         foreach (var hcv in v)
                         {
-                            nodeChild = xmlDoc.CreateElement(hcv);
+                            nodeChild = xmlDoc.CreateElement(XmlConvert.EncodeName(hcv));
                             nodeChild.InnerXml = string.Format("<![CDATA[{0}]]>", dlist[hcv]);
                             node.AppendChild(nodeChild);
                         }
@@ -214,11 +215,11 @@ namespace UrlMgr
             XmlNode ColNames = null;
             XmlNode datainfo = null;
             List<string> hclfields = null;
-            if (primaryKeys == null && primaryKeys.Length == 0)
+            if (primaryKeys == null || primaryKeys.Length == 0)
             {
                 throw new Exception("fields is null or empty");
             }
-            if (primaryValues == null && primaryValues.Length == 0)
+            if (primaryValues == null || primaryValues.Length == 0)
             {
                 throw new Exception("values is null or empty");
             }
@@ -320,11 +321,11 @@ namespace UrlMgr
             XmlNode datainfo = null;
             XmlNodeList nodeList = null;
             List<string> hclfields = null;
-            if (fields == null && fields.Length == 0)
+            if (fields == null || fields.Length == 0)
             {
                 throw new Exception("fields is null or empty");
             }
-            if (values == null && values.Length == 0)
+            if (values == null || values.Length == 0)
             {
                 throw new Exception("values is null or empty");
             }
@@ -453,13 +454,13 @@ namespace UrlMgr
             XmlNode datainfo = null;
             XmlNodeList nodeList = null;
             List<string> hclfields = null;
-            List<int> timeConditions = null;
+            List<int> orderConditions = null;
             List<XmlNode> rows = null;
-            if (fields == null && fields.Length == 0)
+            if (fields == null || fields.Length == 0)
             {
                 throw new Exception("fields is null or empty");
             }
-            if (values == null && values.Length == 0)
+            if (values == null || values.Length == 0)
             {
                 throw new Exception("values is null or empty");
             }
@@ -500,7 +501,7 @@ namespace UrlMgr
                 }
                 datainfo = xmlDoc.ChildNodes[0].ChildNodes[1];
                 string conditionXpath = "";
-                timeConditions = new List<int>();
+                orderConditions = new List<int>();
                 for (int i = 0; i < fields.Length; i++)
                 {
                     // A null value means "no condition" for that column. relation, values and
@@ -516,47 +517,47 @@ namespace UrlMgr
                     {
                         continue;
                     }
-                    // XPath compares <, <=, > and >= as numbers, which a stored time is not. A
-                    // DateTime condition with one of these compares the times once the XPath has
-                    // picked the rows.
-                    if (types[i] == (typeof(DateTime)).ToString().ToLower() && new string[] { "<", "<=", ">", ">=" }.Contains(relation[i]))
+                    // XPath compares <, <=, > and >= as numbers, which a stored time or an encoded
+                    // number is not. Such a condition on any column but a string one compares the
+                    // decoded values once the XPath has picked the rows.
+                    if (types[i] != (typeof(string)).ToString().ToLower() && new string[] { "<", "lt", "ilt", "<=", "le", "ile", ">", "gt", "igt", ">=", "ge", "ige" }.Contains(relation[i].ToLower()))
                     {
-                        timeConditions.Add(i);
+                        orderConditions.Add(i);
                         continue;
                     }
-                    // Any other relation text is inserted into the XPath exactly as passed. A
+                    // Any other relation goes into the XPath as the operator that it names. A
                     // relation that matches no case adds no condition.
                     switch (relation[i].ToLower())
                     {
                         case "=":
                         case "eq":
                         case "ieq":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], "=", values[i]);
                             break;
                         case "!=":
                         case "ne":
                         case "ine":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], "!=", values[i]);
                             break;
                         case "<":
                         case "lt":
                         case "ilt":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], "<", values[i]);
                             break;
                         case "<=":
                         case "le":
                         case "ile":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], "<=", values[i]);
                             break;
                         case ">":
                         case "gt":
                         case "igt":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], ">", values[i]);
                             break;
                         case ">=":
                         case "ge":
                         case "ige":
-                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], relation[i], values[i]);
+                            conditionXpath += string.Format("{0} {1} '{2}' and ", fields[i], ">=", values[i]);
                             break;
                         case "contains":
                             // Substring match on the element's text. Both sides are in encoded
@@ -581,7 +582,7 @@ namespace UrlMgr
                 // not narrow the search.
                 string allValudXPath = string.Format("//XmlDoc/DataInfo/Row[{0}]", conditionXpath);
                 nodeList = datainfo.SelectNodes(allValudXPath);
-                rows = nodeList.Cast<XmlNode>().Where(row => timeConditions.All(i => CompareTime(row, fields[i], relation[i], values[i]))).ToList();
+                rows = nodeList.Cast<XmlNode>().Where(row => orderConditions.All(i => CompareOrder(row, fields[i], relation[i], values[i], types[i]))).ToList();
                 // Returns null, not an empty table, when nothing matches.
                 if (rows.Count > 0)
                 {
@@ -626,31 +627,40 @@ namespace UrlMgr
                 datainfo = null;
                 nodeList = null;
                 hclfields = null;
-                timeConditions = null;
+                orderConditions = null;
                 rows = null;
             }
             return result;
         }
 
         /// <summary>
-        /// Compares the row's time in field with the time value (both as stored, encoded) by
-        /// relation: &lt;, &lt;=, &gt; or &gt;=. A row without that field does not match.
+        /// Compares the row's value in field with value (both as stored, encoded) by relation:
+        /// &lt;, &lt;=, &gt; or &gt;= or their word forms, as times for a DateTime type and as
+        /// numbers otherwise. A row without that field, or with it empty, does not match.
         /// </summary>
-        private static bool CompareTime(XmlNode row, string field, string relation, string value)
+        private static bool CompareOrder(XmlNode row, string field, string relation, string value, string type)
         {
             XmlNode cell = row.SelectSingleNode(field);
-            if (cell == null)
+            if (cell == null || cell.InnerText == "")
             {
                 return false;
             }
-            int order = DateTime.Parse(XmlConvert.DecodeName(cell.InnerText)).CompareTo(DateTime.Parse(XmlConvert.DecodeName(value)));
-            switch (relation)
+            int order = type == (typeof(DateTime)).ToString().ToLower()
+                ? DateTime.Parse(XmlConvert.DecodeName(cell.InnerText)).CompareTo(DateTime.Parse(XmlConvert.DecodeName(value)))
+                : double.Parse(XmlConvert.DecodeName(cell.InnerText)).CompareTo(double.Parse(XmlConvert.DecodeName(value)));
+            switch (relation.ToLower())
             {
                 case "<":
+                case "lt":
+                case "ilt":
                     return order < 0;
                 case "<=":
+                case "le":
+                case "ile":
                     return order <= 0;
                 case ">":
+                case "gt":
+                case "igt":
                     return order > 0;
                 default:
                     return order >= 0;

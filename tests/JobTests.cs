@@ -67,12 +67,21 @@ namespace UrlMgr.Tests
         public void SetDefaultWritesMySet()
         {
             string id = Add("Study", "books");
+            string shipped = MySettings.MySet_DefaultCatalogID;
 
             MySettings.MySet_DefaultCatalogID = id;
-
-            var doc = new XmlDocument();
-            doc.Load(MySettings.MySetXmlFpath);
-            Assert.Equal(id, doc.SelectSingleNode("//Config/BasicSetInfo/Node[@ID='DefaultCatalogID']").InnerText);
+            try
+            {
+                var doc = new XmlDocument();
+                doc.Load(MySettings.MySetXmlFpath);
+                Assert.Equal(id, doc.SelectSingleNode("//Config/BasicSetInfo/Node[@ID='DefaultCatalogID']").InnerText);
+                // A new Main in the same process selects it too.
+                Assert.Equal(id, MySettings.MySet_DefaultCatalogID);
+            }
+            finally
+            {
+                MySettings.MySet_DefaultCatalogID = shipped;
+            }
         }
     }
 
@@ -103,6 +112,7 @@ namespace UrlMgr.Tests
 
             Assert.Contains(MyAction.GetUrlNode(new UrlNode { CatalogID = node.CatalogID }), n => n.ID == node.ID && n.Title == "Example");
             Assert.Equal("http://example.com/", MyAction.GetUrlNode(new UrlNode { ID = node.ID }).Single().Url);
+            Assert.Contains(MyAction.GetAllUrlNode(), n => n.ID == node.ID && n.CatalogID == node.CatalogID);
         }
 
         [Fact]

@@ -9,7 +9,7 @@ namespace UrlMgr.Tests
     /// <summary>
     /// The tree that Main builds (BindUrlNode, LoopUrlNode): at start, on 刷新数据 and on a switch
     /// of catalog, and opening the entry that a click selects (tvUrl_Click), not one that the tree
-    /// selects by itself. Needs a display (xvfb-run).
+    /// selects by itself, and 管理数据 (AddUrlNode). Needs a display (xvfb-run).
     /// </summary>
     public class TreeTests : ShippedData
     {
@@ -80,6 +80,31 @@ namespace UrlMgr.Tests
                 Click(tree, tree.Nodes[0]);
                 Assert.Equal("http://example.com/A", address.Text);
             }
+        }
+
+        [Fact]
+        public void SavingAnAddressThatHasNotOpenedYetOffersTheTypedAddress()
+        {
+            string offered = null;
+            using (var main = new Main())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                // Without a browser engine (as in these tests) Url stays null after Navigate, as
+                // it does while a page is loading.
+                ((TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main)).Text = "www.example.com";
+                timer.Tick += delegate
+                {
+                    var dialog = Application.OpenForms.OfType<UrlNodeMgr>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        offered = dialog.Controls.Find("txtUrl", true)[0].Text;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                typeof(Main).GetMethod("AddUrlNode", Private).Invoke(main, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal("www.example.com", offered);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -31,6 +32,40 @@ namespace UrlMgr.Tests
             var node = Entry();
             Assert.Equal(1, MyAction.AddUrlNode(node));
             Assert.Equal("Example", MyAction.GetUrlNode(new UrlNode { ID = node.ID }).Single().Title);
+        }
+
+        [Fact]
+        public void NewRowTakesAColumnNameThatIsNoXmlName()
+        {
+            string fpath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            var row = new List<Dictionary<string, string>> { new Dictionary<string, string> { { "my col", "x" } } };
+            try
+            {
+                Assert.Equal(1, MyAction.NewXmlRow(fpath, new[] { "my col" }, row, true));
+
+                Assert.Equal(1, MyAction.GetXmlRow(fpath, new[] { "=" }, new[] { "my col" }, new[] { "x" }, new[] { "system.string" }).Rows.Count);
+            }
+            finally
+            {
+                File.Delete(fpath);
+            }
+        }
+
+        [Fact]
+        public void ReadTakesRelationWordsAndComparesNumbersAsNumbers()
+        {
+            var nine = Entry();
+            nine.SortCode = "9";
+            var ten = Entry();
+            ten.SortCode = "10";
+            MyAction.AddUrlNode(nine);
+            MyAction.AddUrlNode(ten);
+            Func<string, string, string, string, IEnumerable<object>> ids = (relation, field, value, type) =>
+                MyAction.GetXmlRow(MySettings.UrlNodeXmlFpath, new[] { relation }, new[] { field }, new[] { value }, new[] { type }).Rows.Cast<DataRow>().Select(r => r[MySettings.UrlNode_ID]);
+
+            Assert.Equal(new object[] { ten.ID }, ids("eq", MySettings.UrlNode_ID, ten.ID, "system.string"));
+            Assert.Equal(new object[] { nine.ID }, ids("<", MySettings.UrlNode_SortCode, "10", "system.int32"));
+            Assert.Equal(new object[] { ten.ID }, ids("gt", MySettings.UrlNode_SortCode, "9", "system.int32"));
         }
 
         [Fact]
