@@ -31,16 +31,17 @@ namespace UrlMgr
             get
             {
                 string str = "";
+                string key = nodePath + fieldName;
                 if (dic != null && dic.Count > 0)
                 {
-                    if (dic.Keys.Contains(nodePath + fieldName))
+                    if (dic.Keys.Contains(key))
                     {
-                        str = dic[nodePath + fieldName];
+                        str = dic[key];
                     }
                     else
                     {
                         str = GetValue(fieldName, nodePath);
-                        dic.Add(nodePath + fieldName, str);
+                        dic.Add(key, str);
                     }
                 }
                 else
@@ -49,7 +50,7 @@ namespace UrlMgr
                         dic = new Dictionary<string, string>();
 
                     str = GetValue(fieldName, nodePath);
-                    dic.Add(nodePath + fieldName, str);
+                    dic.Add(key, str);
                 }
 
                 return str;
