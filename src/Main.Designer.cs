@@ -7,7 +7,7 @@ namespace UrlMgr
         /// </summary>
         /// 
         private System.Windows.Forms.GroupBox gbxLeft;
-        private System.Windows.Forms.GroupBox btnSet;
+        private System.Windows.Forms.GroupBox gbxUrl;
 
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabpg01;
@@ -68,7 +68,7 @@ namespace UrlMgr
             this.btnNew = new System.Windows.Forms.Button();
             this.tbpg02 = new System.Windows.Forms.TabPage();
             this.tvHistory = new System.Windows.Forms.TreeView();
-            this.btnSet = new System.Windows.Forms.GroupBox();
+            this.gbxUrl = new System.Windows.Forms.GroupBox();
             this.btnGo = new System.Windows.Forms.Button();
             this.txtUrl = new System.Windows.Forms.TextBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -80,7 +80,7 @@ namespace UrlMgr
             this.ctmsUrl.SuspendLayout();
             this.gbxLeft01.SuspendLayout();
             this.tbpg02.SuspendLayout();
-            this.btnSet.SuspendLayout();
+            this.gbxUrl.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -235,16 +235,16 @@ namespace UrlMgr
             this.tvHistory.Size = new System.Drawing.Size(197, 728);
             this.tvHistory.TabIndex = 1;
             // 
-            // btnSet
+            // gbxUrl
             // 
-            this.btnSet.Controls.Add(this.btnGo);
-            this.btnSet.Controls.Add(this.txtUrl);
-            this.btnSet.Dock = System.Windows.Forms.DockStyle.Top;
-            this.btnSet.Location = new System.Drawing.Point(217, 0);
-            this.btnSet.Name = "btnSet";
-            this.btnSet.Size = new System.Drawing.Size(1011, 52);
-            this.btnSet.TabIndex = 1;
-            this.btnSet.TabStop = false;
+            this.gbxUrl.Controls.Add(this.btnGo);
+            this.gbxUrl.Controls.Add(this.txtUrl);
+            this.gbxUrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.gbxUrl.Location = new System.Drawing.Point(217, 0);
+            this.gbxUrl.Name = "gbxUrl";
+            this.gbxUrl.Size = new System.Drawing.Size(1011, 52);
+            this.gbxUrl.TabIndex = 1;
+            this.gbxUrl.TabStop = false;
             // 
             // btnGo
             // 
@@ -288,7 +288,7 @@ namespace UrlMgr
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1228, 779);
             this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.btnSet);
+            this.Controls.Add(this.gbxUrl);
             this.Controls.Add(this.gbxLeft);
             this.MaximumSize = new System.Drawing.Size(1236, 806);
             this.MinimumSize = new System.Drawing.Size(1226, 798);
@@ -303,8 +303,8 @@ namespace UrlMgr
             this.gbxLeft01.ResumeLayout(false);
             this.gbxLeft01.PerformLayout();
             this.tbpg02.ResumeLayout(false);
-            this.btnSet.ResumeLayout(false);
-            this.btnSet.PerformLayout();
+            this.gbxUrl.ResumeLayout(false);
+            this.gbxUrl.PerformLayout();
             this.groupBox1.ResumeLayout(false);
             this.ResumeLayout(false);
 
