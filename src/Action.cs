@@ -27,7 +27,7 @@ namespace UrlMgr
                 string[] fields = new string[] { MySettings.Catalog_ID };
                 string[] values = new string[] { null };
 
-                string[] types = new string[] { typeof(System.String).ToString().ToString() };
+                string[] types = new string[] { typeof(System.String).ToString() };
 
                 tempDt = GetXmlRow(MySettings.CatalogXmlFpath, relation, fields, values, types);
 
@@ -239,7 +239,7 @@ namespace UrlMgr
 
                 // ID, Creator and CreateTime are not in this list, so an update keeps the original
                 // key and creation stamp.
-                fields = new string[] { MySettings.Catalog_Title, MySettings.Catalog_Desc, MySettings.Catalog_Editor, MySettings.Catalog_EditTime }; ;
+                fields = new string[] { MySettings.Catalog_Title, MySettings.Catalog_Desc, MySettings.Catalog_Editor, MySettings.Catalog_EditTime };
                 // EditTime is always written, even when unset. A MinValue EditTime is therefore
                 // stored as a formatted date instead of an empty string, and readers will then see
                 // that date as a real edit time.
@@ -530,7 +530,7 @@ namespace UrlMgr
                 // CatalogID and ID are not updated, so an entry cannot be moved to another catalog
                 // through this method. ParentID and SortCode can change, which re-parents or
                 // reorders the entry.
-                fields = new string[] { MySettings.UrlNode_ParentID, MySettings.UrlNode_SortCode, MySettings.UrlNode_Title, MySettings.UrlNode_Desc, MySettings.UrlNode_Url, MySettings.UrlNode_Editor, MySettings.UrlNode_EditTime, MySettings.UrlNode_Demo }; ;
+                fields = new string[] { MySettings.UrlNode_ParentID, MySettings.UrlNode_SortCode, MySettings.UrlNode_Title, MySettings.UrlNode_Desc, MySettings.UrlNode_Url, MySettings.UrlNode_Editor, MySettings.UrlNode_EditTime, MySettings.UrlNode_Demo };
                 values = new string[] { obj.ParentID, obj.SortCode, obj.Title, obj.Desc, obj.Url,  obj.Editor, obj.EditTime.ToString(MySettings.TimeLong24HHFormat), obj.Demo };
 
                 // Rows are matched on ID only. The returned count comes straight from the helper.

@@ -134,7 +134,7 @@ namespace UrlMgr
             }
 
             // Only the ID is passed on for deletion.
-            this.curCatalog = new Catalog() { ID = this.curCatalog.ID }; ;
+            this.curCatalog = new Catalog() { ID = this.curCatalog.ID };
             AffectRowCount = MyAction.DelCatalog(this.curCatalog);
 
             if (AffectRowCount > 0)
