@@ -143,7 +143,6 @@ namespace UrlMgr
         {
             List<UrlNode>           lst_ResultList = null;
             List<UrlNode>           lst_ParentList = null;
-            List<UrlNode>           lst_ChildList = null;
             TreeNode                root = null;
 
             // Clearing the tree first means every call rebuilds it from scratch.
@@ -175,11 +174,11 @@ namespace UrlMgr
 
                     // The count is captured before the loop because lst_ParentList shrinks by one
                     // on every pass.
-                    int itest = lst_ParentList.Count;
+                    int count = lst_ParentList.Count;
                     // 因为排序
                     // 2).按顺序取根节点进行加入树结构
                     // 3).加入对象，同时从查找的结果集删除此对象
-                    for (; itest > 0; itest--)
+                    for (; count > 0; count--)
                     {
                         root = new TreeNode
                         {
@@ -209,7 +208,6 @@ namespace UrlMgr
                 tvUrl.ExpandAll();
                 lst_ResultList = null;
                 lst_ParentList = null;
-                lst_ChildList  = null;
                 root = null;
             }
         }
@@ -242,11 +240,11 @@ namespace UrlMgr
                     
                     // After the sort, every pass takes element 0 and then removes it. The count is
                     // captured first because lst_tmp shrinks inside the loop.
-                    int itest = lst_tmp.Count;
+                    int count = lst_tmp.Count;
                     // 因为排序
                     // 2).按顺序取根节点进行加入树结构
                     // 3).加入对象，同时从查找的结果集删除此对象
-                    for (; itest > 0; itest--)
+                    for (; count > 0; count--)
                     {
                         tnode = new TreeNode 
                         {
@@ -284,7 +282,6 @@ namespace UrlMgr
         {
             List<UrlNode> lst_ResultList = null;
             List<UrlNode> lst_ParentList = null;
-            List<UrlNode> lst_ChildList = null;
             TreeNode root = null;
 
             // The history tree is loaded only once. While it holds any node, this method returns
@@ -322,11 +319,11 @@ namespace UrlMgr
                         return Comparer<string>.Default.Compare(x.SortCode, y.SortCode);
                     });
 
-                    int itest = lst_ParentList.Count;
+                    int count = lst_ParentList.Count;
                     // 因为排序
                     // 2).按顺序取根节点进行加入树结构
                     // 3).加入对象，同时从查找的结果集删除此对象
-                    for (; itest > 0; itest--)
+                    for (; count > 0; count--)
                     {
                         root = new TreeNode
                         {
@@ -354,7 +351,6 @@ namespace UrlMgr
                 tvHistory.ExpandAll();
                 lst_ResultList = null;
                 lst_ParentList = null;
-                lst_ChildList = null;
                 root = null;
             }
         }
