@@ -21,8 +21,8 @@ namespace UrlMgr
                 {
                     index++;
 
-                    var tem = item.GetType().GetProperty(key);
-                    var val= (string)tem.GetValue(item,null);
+                    var property = item.GetType().GetProperty(key);
+                    var val= (string)property.GetValue(item,null);
 
                     if (val == value)
                     {

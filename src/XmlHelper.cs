@@ -598,12 +598,12 @@ namespace UrlMgr
                         DataRow dr = result.NewRow();
                         if (hnode.ChildNodes != null && hnode.ChildNodes.Count > 0)
                         {
-                            foreach (XmlNode hnpde in hnode.ChildNodes)
+                            foreach (XmlNode hchild in hnode.ChildNodes)
                             {
                                 // Each child element name must be a declared column, or the
                                 // DataRow indexer throws. Stored values are decoded back to their
                                 // original text.
-                                dr[hnpde.Name] = XmlConvert.DecodeName(hnpde.InnerText);
+                                dr[hchild.Name] = XmlConvert.DecodeName(hchild.InnerText);
                             }
                         }
                         result.Rows.Add(dr);
