@@ -160,7 +160,7 @@ namespace UrlMgr
                 {
                     // Roots are the entries with an empty ParentID. A null ParentID would throw
                     // here, and the catch below would report it.
-                    lst_ParentList = (from UrlNode obj in lst_ResultList where obj.ParentID.Equals("") select obj).ToList();
+                    lst_ParentList = (from obj in lst_ResultList where obj.ParentID.Equals("") select obj).ToList();
                     if(lst_ParentList == null || lst_ParentList.Count == 0)
                     {
                         MessageBox.Show("数据没有根节点，\n\n请联系管理员检查数据！", "", MessageBoxButtons.OK);
@@ -307,7 +307,7 @@ namespace UrlMgr
                 if (lst_ResultList != null 
                     && lst_ResultList.Count>0)
                 {
-                    lst_ParentList = (from UrlNode obj in lst_ResultList where obj.ParentID.Equals("") select obj).ToList();
+                    lst_ParentList = (from obj in lst_ResultList where obj.ParentID.Equals("") select obj).ToList();
                     if (lst_ParentList == null || lst_ParentList.Count == 0)
                     {
                         MessageBox.Show("数据没有根节点，\n\n请联系管理员检查数据！", "", MessageBoxButtons.OK);
