@@ -384,13 +384,13 @@ namespace UrlMgr
             ctmsUrl.Hide();
         }
 
-        private void tvUrl_Click(object sender, EventArgs e)
+        private void tvUrl_Click(object sender, TreeViewEventArgs e)
         {
             UrlNode url = null;
             List<UrlNode> lst = null;
             // Only a selection made with the mouse or the keyboard opens the entry.
             if (tvUrl.SelectedNode != null
-                && ((TreeViewEventArgs)e).Action != TreeViewAction.Unknown)
+                && e.Action != TreeViewAction.Unknown)
             {
                 // The lookup uses only the ID stored in the node's Tag. The first match supplies
                 // the URL.
