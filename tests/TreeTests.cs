@@ -20,6 +20,11 @@ namespace UrlMgr.Tests
             MyAction.AddUrlNode(new UrlNode { ID = id, CatalogID = catalogID, ParentID = parentID, SortCode = sortCode, Title = id, Url = "http://example.com/" + id, Creator = "tester", CreateTime = DateTime.Now });
         }
 
+        static T Field<T>(Main main, string name)
+        {
+            return (T)typeof(Main).GetField(name, Private).GetValue(main);
+        }
+
         static string Shape(TreeNodeCollection nodes)
         {
             return string.Join(",", nodes.Cast<TreeNode>().Select(n => n.Text + (n.Nodes.Count > 0 ? "(" + Shape(n.Nodes) + ")" : "")));
@@ -40,8 +45,8 @@ namespace UrlMgr.Tests
 
             using (var main = new Main())
             {
-                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
-                var catalogs = (ComboBox)typeof(Main).GetField("cbxCatalogType", Private).GetValue(main);
+                var tree = Field<TreeView>(main, "tvUrl");
+                var catalogs = Field<ComboBox>(main, "cbxCatalogType");
                 Assert.Equal("R1(C1(G1),C2),R2", Shape(tree.Nodes));
 
                 Save(home, "R0", "", "0");
@@ -69,8 +74,8 @@ namespace UrlMgr.Tests
 
             using (var main = new Main())
             {
-                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
-                var address = (TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main);
+                var tree = Field<TreeView>(main, "tvUrl");
+                var address = Field<TextBox>(main, "txtUrl");
 
                 // Mono's TreeView raises no selection events before the form is shown.
                 main.Show();
@@ -91,7 +96,7 @@ namespace UrlMgr.Tests
             {
                 // Without a browser engine (as in these tests) Url stays null after Navigate, as
                 // it does while a page is loading.
-                ((TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main)).Text = "www.example.com";
+                Field<TextBox>(main, "txtUrl").Text = "www.example.com";
                 timer.Tick += delegate
                 {
                     var dialog = Application.OpenForms.OfType<UrlNodeMgr>().FirstOrDefault();
@@ -114,8 +119,8 @@ namespace UrlMgr.Tests
 
             using (var main = new Main())
             {
-                var tree = (TreeView)typeof(Main).GetField("tvUrl", Private).GetValue(main);
-                var address = (TextBox)typeof(Main).GetField("txtUrl", Private).GetValue(main);
+                var tree = Field<TreeView>(main, "tvUrl");
+                var address = Field<TextBox>(main, "txtUrl");
 
                 main.Show();
                 address.Focus();
